@@ -1,0 +1,61 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class movement : MonoBehaviour
+{
+    public movement()
+    {
+        speed = 1;
+        direction = "horizontal";
+        distance = 5;
+        min = 3f;
+        max = 3f;
+    }
+
+    public virtual void Start()
+    {
+        // Any other direction keeps the constructor's min and max of 3.
+        var comparison = direction;
+        if (comparison == "horizontal")
+        {
+            min = transform.position.x;
+            max = transform.position.x + distance;
+        }
+        else if (comparison == "vertical")
+        {
+            min = transform.position.y;
+            max = transform.position.y + distance;
+        }
+    }
+
+    public virtual void Update()
+    {
+        var target = Vector3.zero;
+        var comparison = direction;
+        if (comparison == "horizontal")
+        {
+            // PingPong runs from min to min + distance and back. With speed 1 and distance 5, each
+            // way takes 5 seconds. Time.time is global, so the first frame can jump away from the
+            // start position, and objects with equal settings move in step.
+            var x = (Mathf.PingPong(Time.time * speed, max - min) + min);
+            var y = transform.position.y;
+            var current = transform.position;
+            target = new Vector3(x, y, current.z);
+        }
+        else if (comparison == "vertical")
+        {
+            var x2 = transform.position.x;
+            var y2 = (Mathf.PingPong(Time.time * speed, max - min) + min);
+            var current = transform.position;
+            target = new Vector3(x2, y2, current.z);
+        }
+        transform.position = target;
+    }
+
+    public int speed;
+    public string direction;
+    public int distance;
+    private float min;
+    private float max;
+}
