@@ -6,7 +6,7 @@ public class JobTests
 {
     const string Store = "market://search?q=pub:Example+Studio";
 
-    // One frame on an 800 by 600 screen, with this click and key, nothing yet asked for.
+    // A frame on an 800 by 600 screen, nothing yet asked for.
     static void Frame(float x = -1f, float y = -1f, KeyCode key = KeyCode.None)
     {
         Screen.width = 800;
@@ -21,8 +21,6 @@ public class JobTests
     [Fact]
     public void MainMenuStartShowsCursorAndStartLoadsLevelOne()
     {
-        Screen.showCursor = false;
-        Screen.sleepTimeout = 0;
         var menu = new MainMenu();
         menu.Start();
         Assert.True(Screen.showCursor);

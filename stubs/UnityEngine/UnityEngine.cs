@@ -1,6 +1,5 @@
-// A stand-in for the Unity engine: only the members that the game's scripts call, with no renderer,
-// window or device behind it. Whoever plays the engine's part (example/ or a test) sets each frame's
-// screen, time, key and click, and reads back what the scripts asked for.
+// A stand-in for the Unity engine, with no renderer, window or device: the members that the scripts
+// call, and static state that example/ and the tests set each frame and read back.
 using System;
 
 namespace UnityEngine
@@ -8,7 +7,7 @@ namespace UnityEngine
     // Start, Update and OnGUI are not declared here: the engine calls them by name.
     public class MonoBehaviour
     {
-        public Transform transform = new Transform();
+        public Transform transform = new();
     }
 
     public class Transform
@@ -62,7 +61,7 @@ namespace UnityEngine
 
     public static class Input
     {
-        // This frame's key and click (pixels from the top left).
+        // The click is in pixels from the top left.
         public static KeyCode key;
         public static Vector3? click;
 
@@ -95,8 +94,8 @@ namespace UnityEngine
 
     public static class GUI
     {
-        public static GUISkin skin = new GUISkin();
-        // The open GUILayout area, whose top left button rects are relative to.
+        public static GUISkin skin = new();
+        // Button rects are relative to the open GUILayout area.
         internal static Rect area;
 
         public static bool Button(Rect position, string text) => Button(position, text, skin.button);
@@ -116,7 +115,6 @@ namespace UnityEngine
 
         public static void EndArea() => GUI.area = default;
 
-        // There is no renderer, so nothing is drawn.
         public static void Box(Texture image, GUIStyle style, GUILayoutOption[] options)
         {
         }
