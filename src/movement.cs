@@ -31,7 +31,7 @@ public class movement : MonoBehaviour
 
     public virtual void Update()
     {
-        var target = Vector3.zero;
+        var target = transform.position;
         var comparison = direction;
         if (comparison == "horizontal")
         {

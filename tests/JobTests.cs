@@ -77,15 +77,17 @@ public class JobTests
     {
         var across = Platform("horizontal");
         var up = Platform("vertical");
-        // Speed 2 and distance 4, read once a second.
+        var other = Platform("diagonal");
         float[] offsets = { 0f, 2f, 4f, 2f, 0f };
         for (var second = 0; second < offsets.Length; second++)
         {
             Time.time = second;
             across.Update();
             up.Update();
+            other.Update();
             Assert.Equal(new Vector3(1f + offsets[second], 2f, 3f), across.transform.position);
             Assert.Equal(new Vector3(1f, 2f + offsets[second], 3f), up.transform.position);
+            Assert.Equal(new Vector3(1f, 2f, 3f), other.transform.position);
         }
     }
 

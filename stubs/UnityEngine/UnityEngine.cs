@@ -17,7 +17,6 @@ namespace UnityEngine
 
     public struct Vector3(float x, float y, float z)
     {
-        public static readonly Vector3 zero;
         public float x = x;
         public float y = y;
         public float z = z;
