@@ -16,13 +16,12 @@ public class movement : MonoBehaviour
     public virtual void Start()
     {
         // Any other direction keeps the constructor's min and max of 3.
-        var comparison = direction;
-        if (comparison == "horizontal")
+        if (direction == "horizontal")
         {
             min = transform.position.x;
             max = transform.position.x + distance;
         }
-        else if (comparison == "vertical")
+        else if (direction == "vertical")
         {
             min = transform.position.y;
             max = transform.position.y + distance;
@@ -32,8 +31,7 @@ public class movement : MonoBehaviour
     public virtual void Update()
     {
         var target = transform.position;
-        var comparison = direction;
-        if (comparison == "horizontal")
+        if (direction == "horizontal")
         {
             // PingPong runs from min to min + distance and back. With speed 1 and distance 5, each
             // way takes 5 seconds. Time.time is global, so the first frame can jump away from the
@@ -43,7 +41,7 @@ public class movement : MonoBehaviour
             var current = transform.position;
             target = new Vector3(x, y, current.z);
         }
-        else if (comparison == "vertical")
+        else if (direction == "vertical")
         {
             var x2 = transform.position.x;
             var y2 = (Mathf.PingPong(Time.time * speed, max - min) + min);
