@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class MainMenu : MonoBehaviour
 {
-    public MainMenu()
-    {
-    }
-
     public virtual void Start()
     {
         Screen.showCursor = true;

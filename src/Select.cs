@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Select : MonoBehaviour
 {
-    public Select()
-    {
-    }
-
     public virtual void Start() => Screen.sleepTimeout = -1;
 
     public virtual void Update()
