@@ -7,9 +7,7 @@ public class MainMenu : MonoBehaviour
     public virtual void Start()
     {
         Screen.showCursor = true;
-        // A value of -1 is SleepTimeout.NeverSleep, which keeps the screen awake while this menu
-        // is shown.
-        Screen.sleepTimeout = -1;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
     }
 
     public virtual void Update()

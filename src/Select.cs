@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class Select : MonoBehaviour
 {
-    public virtual void Start() => Screen.sleepTimeout = -1;
+    public virtual void Start() => Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
     public virtual void Update()
     {
