@@ -43,10 +43,10 @@ public class movement : MonoBehaviour
         }
         else if (direction == "vertical")
         {
-            var x2 = transform.position.x;
-            var y2 = (Mathf.PingPong(Time.time * speed, max - min) + min);
+            var x = transform.position.x;
+            var y = (Mathf.PingPong(Time.time * speed, max - min) + min);
             var current = transform.position;
-            target = new Vector3(x2, y2, current.z);
+            target = new Vector3(x, y, current.z);
         }
         transform.position = target;
     }
